@@ -16,6 +16,9 @@ using System.Runtime.InteropServices;
 
 [assembly: ComVisible(false)]
 
+// The tests start the add-in through the stand-in and point Globals at temporary folders.
+[assembly: InternalsVisibleTo("ixvidor_CRM_Extension.Tests")]
+
 [assembly: Guid("e4d10245-d43a-485a-a6df-0d227e8acca7")]
 
 // Version information for an assembly consists of the following four values:

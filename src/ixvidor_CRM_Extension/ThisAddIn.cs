@@ -10,6 +10,22 @@ namespace ixvidor_CRM_Extension
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public sealed partial class ThisAddIn : Microsoft.Office.Tools.Outlook.OutlookAddInBase
     {
+        internal Microsoft.Office.Tools.CustomTaskPaneCollection CustomTaskPanes;
+
+        internal Microsoft.Office.Interop.Outlook.Application Application;
+
+        private Office.CommandBarButton cb;
+
+        private Office.CommandBarButton cb2;
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.DebuggerNonUserCode]
+        public ThisAddIn(Microsoft.Office.Tools.Outlook.Factory factory, System.IServiceProvider serviceProvider)
+            : base(factory, serviceProvider)
+        {
+            Globals.Factory = factory;
+        }
+
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "10.0.0.0")]
         [System.Diagnostics.DebuggerNonUserCode]
@@ -141,6 +157,27 @@ namespace ixvidor_CRM_Extension
         {
             ((IDisposable)this.CustomTaskPanes).Dispose();
             base.OnShutdown();
+        }
+
+        /// <summary>
+        /// Creates the folder of the config file, which SaveConfig does not, and adds the command
+        /// bar with both archive buttons to the explorer.
+        /// </summary>
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            System.IO.Directory.CreateDirectory(Globals.ConfigFolder);
+
+            var commandBar = this.Application.ActiveExplorer().CommandBars.Add("Archivierung", MsoBarPosition.msoBarTop, false, true);
+
+            cb = (Office.CommandBarButton)commandBar.Controls.Add(MsoControlType.msoControlButton);
+            cb.Caption = "Archivieren";
+            cb.Click += new Office._CommandBarButtonEvents_ClickEventHandler(cb_Click);
+
+            cb2 = (Office.CommandBarButton)commandBar.Controls.Add(MsoControlType.msoControlButton);
+            cb2.Caption = "Archivieren mit Anhängen";
+            cb2.Click += new Office._CommandBarButtonEvents_ClickEventHandler(cb2_Click);
+
+            commandBar.Visible = true;
         }
 
         private void Inspectors_NewInspector(Microsoft.Office.Interop.Outlook.Inspector Inspector)

@@ -4,6 +4,11 @@ namespace ixvidor_CRM_Extension
     [System.Diagnostics.DebuggerNonUserCode]
     internal sealed class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
     {
+        internal ThisRibbonCollection(Microsoft.Office.Tools.Ribbon.RibbonFactory factory)
+            : base(factory)
+        {
+        }
+
         internal ThisRibbonCollection this[Microsoft.Office.Interop.Outlook.Inspector inspector]
         {
             get { return this.GetRibbonContextCollection<ThisRibbonCollection>(inspector); }
