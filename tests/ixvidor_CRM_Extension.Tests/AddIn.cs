@@ -16,14 +16,14 @@ namespace ixvidor_CRM_Extension.Tests
     {
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "ixvidor-tests-" + Guid.NewGuid().ToString("N"));
 
-        private static readonly Lazy<AddInHost> host = new Lazy<AddInHost>(() =>
+        public static readonly AddInHost Host;
+
+        static AddIn()
         {
             Globals.ConfigFolder = Path.Combine(Folder, "config");
             Globals.ConfigFile = Path.Combine(Globals.ConfigFolder, "config.cfg");
-            return new AddInHost(typeof(ThisAddIn).Assembly, "buero@example.org", new string[0]);
-        });
-
-        public static AddInHost Host { get { return host.Value; } }
+            Host = new AddInHost(typeof(ThisAddIn).Assembly, "buero@example.org", new string[0]);
+        }
 
         public static Microsoft.Office.Interop.Outlook.Application Outlook { get { return Host.Application; } }
 
