@@ -40,6 +40,8 @@ namespace ixvidor_CRM_Extension.Dialogs
             {
                 ownAddressesListBox.Items.Add(sItem);
             }
+
+            askWhenSavingCheckBox.Checked = configuration.AskWhenSaving;
         }
 
         private void InitializeFolderLabels()
