@@ -1,0 +1,75 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ixvidor_CRM_Extension.Dialogs;
+using Xunit;
+
+namespace ixvidor_CRM_Extension.Tests
+{
+    public class SetupTests
+    {
+        [Fact]
+        public void AddAddress_AddsOnlyTextMatchingTheAddressPattern()
+        {
+            using (var form = new SetupForm())
+            {
+                form.Show();
+                var list = AddIn.Find<ListBox>(form, "ownAddressesListBox");
+                var before = list.Items.Count;
+
+                AddIn.Find<TextBox>(form, "newAddressTextBox").Text = "kein Absender";
+                AddIn.Find<Button>(form, "addAddressButton").PerformClick();
+                Assert.Equal(before, list.Items.Count);
+
+                AddIn.Find<TextBox>(form, "newAddressTextBox").Text = "sekretariat@example.de";
+                AddIn.Find<Button>(form, "addAddressButton").PerformClick();
+                Assert.Equal("sekretariat@example.de", list.Items[before]);
+            }
+        }
+
+        [Fact]
+        public void Save_WritesTheSettingsThatTheNextDialogShowsAndCancelDiscards()
+        {
+            File.Delete(Globals.ConfigFile);
+            using (var form = new SetupForm())
+            {
+                form.Show();
+                AddIn.Find<RadioButton>(form, "dataFolder1RadioButton").Text = "/archiv/eins";
+                var second = AddIn.Find<RadioButton>(form, "dataFolder2RadioButton");
+                second.Text = "/archiv/zwei";
+                second.Checked = true;
+                AddIn.Find<TextBox>(form, "newAddressTextBox").Text = "buero@example.org";
+                AddIn.Find<Button>(form, "addAddressButton").PerformClick();
+                AddIn.Find<CheckBox>(form, "askWhenSavingCheckBox").Checked = true;
+                AddIn.Find<Button>(form, "saveSettingsButton").PerformClick();
+            }
+
+            var saved = Configuration.LoadConfig(Globals.ConfigFile);
+            Assert.Equal(new[] { "/archiv/eins", "/archiv/zwei", "", "" }, new[] { saved.Folder1, saved.Folder2, saved.Folder3, saved.Folder4 });
+            Assert.Equal(2, saved.ActiveFolder);
+            Assert.Equal("/archiv/zwei", saved.GetCurrentFolder());
+            Assert.Equal(new[] { "buero@example.org" }, saved.OwnAddresses);
+            Assert.True(saved.AskWhenSaving);
+
+            using (var form = new SetupForm())
+            {
+                form.Show();
+                Assert.Equal("/archiv/eins", AddIn.Find<RadioButton>(form, "dataFolder1RadioButton").Text);
+                Assert.True(AddIn.Find<RadioButton>(form, "dataFolder2RadioButton").Checked);
+                Assert.Equal("Nicht konfiguriert", AddIn.Find<RadioButton>(form, "dataFolder3RadioButton").Text);
+                Assert.Equal(new[] { "buero@example.org" }, AddIn.Find<ListBox>(form, "ownAddressesListBox").Items.Cast<string>());
+                Assert.True(AddIn.Find<CheckBox>(form, "askWhenSavingCheckBox").Checked);
+
+                AddIn.Find<RadioButton>(form, "dataFolder1RadioButton").Checked = true;
+                AddIn.Find<Button>(form, "cancelButton").PerformClick();
+            }
+            Assert.Equal(2, Configuration.LoadConfig(Globals.ConfigFile).ActiveFolder);
+        }
+
+        [Fact]
+        public void LoadConfig_OfAMissingFile_IsNull()
+        {
+            Assert.Null(Configuration.LoadConfig(Path.Combine(AddIn.Folder, "fehlt.cfg")));
+        }
+    }
+}
