@@ -14,7 +14,7 @@ namespace Microsoft.Office.Core
     {
         public CommandBar Add(object Name, object Position, object MenuBar, object Temporary)
         {
-            var bar = new CommandBar { Name = (string)Name };
+            var bar = new CommandBar();
             base.Add(bar);
             return bar;
         }
@@ -27,7 +27,6 @@ namespace Microsoft.Office.Core
             Controls = new CommandBarControls();
         }
 
-        public string Name { get; set; }
         public bool Visible { get; set; }
         public CommandBarControls Controls { get; private set; }
     }
