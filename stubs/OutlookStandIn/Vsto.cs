@@ -199,6 +199,13 @@ namespace Microsoft.Office.Tools.Ribbon
     public class RibbonGroup : RibbonControl
     {
         public readonly List<RibbonControl> Items = new List<RibbonControl>();
+
+        /// <summary>The group's buttons, also those inside its button groups.</summary>
+        public IEnumerable<RibbonButton> Buttons()
+        {
+            return Items.SelectMany(i => i is RibbonButtonGroup ? ((RibbonButtonGroup)i).Items : new List<RibbonControl> { i })
+                .OfType<RibbonButton>();
+        }
     }
 
     public class RibbonButtonGroup : RibbonControl

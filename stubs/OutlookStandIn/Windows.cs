@@ -21,11 +21,8 @@ namespace OutlookStandIn
             foreach (var group in ribbons.Where(r => r.RibbonType == ribbonType).SelectMany(r => r.Tabs).SelectMany(t => t.Groups))
             {
                 var buttons = new FlowLayoutPanel { AutoSize = true, Location = new Point(6, 18) };
-                foreach (var item in group.Items.SelectMany(i => i is RibbonButtonGroup ? ((RibbonButtonGroup)i).Items : new List<RibbonControl> { i }))
-                {
-                    var button = item as RibbonButton;
-                    if (button != null) buttons.Controls.Add(MakeButton(button.Label, button.PerformClick, afterClick));
-                }
+                foreach (var button in group.Buttons())
+                    buttons.Controls.Add(MakeButton(button.Label, button.PerformClick, afterClick));
                 var box = new GroupBox { Text = group.Label, Size = buttons.PreferredSize + new Size(24, 24) };
                 box.Controls.Add(buttons);
                 Controls.Add(box);

@@ -9,9 +9,7 @@ namespace ixvidor_CRM_Extension.Tests
     {
         private static string[] Labels(RibbonBase ribbon)
         {
-            return ribbon.Tabs.SelectMany(t => t.Groups).SelectMany(g => g.Items)
-                .SelectMany(i => i is RibbonButtonGroup ? ((RibbonButtonGroup)i).Items : new[] { i }.ToList())
-                .OfType<RibbonButton>().Select(b => b.Label).ToArray();
+            return ribbon.Tabs.SelectMany(t => t.Groups).SelectMany(g => g.Buttons()).Select(b => b.Label).ToArray();
         }
 
         [Fact]
