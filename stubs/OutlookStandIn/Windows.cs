@@ -51,8 +51,7 @@ namespace OutlookStandIn
 
             foreach (var column in new[] { "Von", "An", "Betreff", "Erhalten", "Kennzeichnung", "Anhänge" })
                 mailList.Columns.Add(column, column == "Betreff" ? 220 : 130);
-            mailList.SelectedIndexChanged += (sender, e) =>
-                host.Application.ActiveExplorer().Select(mailList.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag));
+            mailList.SelectedIndexChanged += (sender, e) => SelectionChanged();
             folderList.Items.Add(host.Application.Inbox);
             folderList.Items.Add(host.Application.SentItems);
             folderList.SelectedIndexChanged += (sender, e) => RefreshMails();
@@ -91,6 +90,12 @@ namespace OutlookStandIn
                 row.Selected = selected.Contains(mail);
             }
             mailList.EndUpdate();
+            SelectionChanged();
+        }
+
+        /// <summary>The explorer's Selection is what the list has selected.</summary>
+        private void SelectionChanged()
+        {
             host.Application.ActiveExplorer().Select(mailList.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag));
         }
     }
