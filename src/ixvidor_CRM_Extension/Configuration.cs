@@ -37,7 +37,7 @@ namespace ixvidor_CRM_Extension
         /// <returns>The path of the choosen Dossier</returns>
         public string GetCurrentFolder()
         {
-            // Only 1 to 4 map to a folder; 0, 5 or any other value returns null.
+            // Only 1 to 5 map to a folder; 0 or any other value returns null.
             switch (ActiveFolder)
             {
                 case 1:
@@ -48,6 +48,8 @@ namespace ixvidor_CRM_Extension
                     return Folder3;
                 case 4:
                     return Folder4;
+                case 5:
+                    return Folder5;
                 default:
                     {
                         return null;
@@ -123,8 +125,8 @@ namespace ixvidor_CRM_Extension
 
 
         /// <summary>
-        /// Only these eight values are written, so the FolderNName properties and Folder5 come back
-        /// null after a save and load. Keys must match the deserialization constructor, or files
+        /// Only these nine values are written, so the FolderNName properties come back null after a
+        /// save and load. Keys must match the deserialization constructor, or files
         /// written earlier fail to load.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -133,6 +135,7 @@ namespace ixvidor_CRM_Extension
             info.AddValue("Folder2", Folder2);
             info.AddValue("Folder3", Folder3);
             info.AddValue("Folder4", Folder4);
+            info.AddValue("Folder5", Folder5);
             info.AddValue("AskWhenSaving", AskWhenSaving);
             info.AddValue("OwnAddresses", OwnAddresses);
             info.AddValue("ActiveFolder", ActiveFolder);
@@ -149,6 +152,7 @@ namespace ixvidor_CRM_Extension
             Folder2 = info.GetString("Folder2");
             Folder3 = info.GetString("Folder3");
             Folder4 = info.GetString("Folder4");
+            Folder5 = info.GetString("Folder5");
             AskWhenSaving = info.GetBoolean("AskWhenSaving");
             OwnAddresses = (List<String>)info.GetValue("OwnAddresses", typeof(List<String>));
             ActiveFolder = info.GetInt32("ActiveFolder");

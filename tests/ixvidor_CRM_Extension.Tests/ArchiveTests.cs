@@ -77,14 +77,14 @@ namespace ixvidor_CRM_Extension.Tests
         [Fact]
         public void ChooseDirectoryDialog_OffersConfiguredFoldersWithTheActiveOneSelected()
         {
-            var configuration = new Configuration { Folder1 = "/archiv/a", Folder2 = "", Folder3 = "/archiv/c", ActiveFolder = 3 };
+            var configuration = new Configuration { Folder1 = "/archiv/a", Folder2 = "", Folder3 = "/archiv/c", Folder5 = "/archiv/e", ActiveFolder = 5 };
 
             using (var dialog = new ChooseDirectoryDialog(configuration))
             {
                 dialog.Show();
                 var list = AddIn.Find<ListBox>(dialog, "directoryListBox");
-                Assert.Equal(new[] { "/archiv/a", "/archiv/c" }, list.Items.Cast<string>().ToArray());
-                Assert.Equal("/archiv/c", dialog.GetSelectedPath());
+                Assert.Equal(new[] { "/archiv/a", "/archiv/c", "/archiv/e" }, list.Items.Cast<string>().ToArray());
+                Assert.Equal("/archiv/e", dialog.GetSelectedPath());
 
                 list.SelectedIndex = 0;
                 AddIn.Find<Button>(dialog, "okButton").PerformClick();

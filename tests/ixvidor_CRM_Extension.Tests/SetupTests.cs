@@ -35,9 +35,10 @@ namespace ixvidor_CRM_Extension.Tests
             {
                 form.Show();
                 AddIn.Find<RadioButton>(form, "dataFolder1RadioButton").Text = "/archiv/eins";
-                var second = AddIn.Find<RadioButton>(form, "dataFolder2RadioButton");
-                second.Text = "/archiv/zwei";
-                second.Checked = true;
+                AddIn.Find<RadioButton>(form, "dataFolder2RadioButton").Text = "/archiv/zwei";
+                var fifth = AddIn.Find<RadioButton>(form, "dataFolder5RadioButton");
+                fifth.Text = "/archiv/fuenf";
+                fifth.Checked = true;
                 AddIn.Find<TextBox>(form, "newAddressTextBox").Text = "buero@example.org";
                 AddIn.Find<Button>(form, "addAddressButton").PerformClick();
                 AddIn.Find<CheckBox>(form, "askWhenSavingCheckBox").Checked = true;
@@ -45,9 +46,9 @@ namespace ixvidor_CRM_Extension.Tests
             }
 
             var saved = Configuration.LoadConfig(Globals.ConfigFile);
-            Assert.Equal(new[] { "/archiv/eins", "/archiv/zwei", "", "" }, new[] { saved.Folder1, saved.Folder2, saved.Folder3, saved.Folder4 });
-            Assert.Equal(2, saved.ActiveFolder);
-            Assert.Equal("/archiv/zwei", saved.GetCurrentFolder());
+            Assert.Equal(new[] { "/archiv/eins", "/archiv/zwei", "", "", "/archiv/fuenf" }, new[] { saved.Folder1, saved.Folder2, saved.Folder3, saved.Folder4, saved.Folder5 });
+            Assert.Equal(5, saved.ActiveFolder);
+            Assert.Equal("/archiv/fuenf", saved.GetCurrentFolder());
             Assert.Equal(new[] { "buero@example.org" }, saved.OwnAddresses);
             Assert.True(saved.AskWhenSaving);
 
@@ -55,7 +56,8 @@ namespace ixvidor_CRM_Extension.Tests
             {
                 form.Show();
                 Assert.Equal("/archiv/eins", AddIn.Find<RadioButton>(form, "dataFolder1RadioButton").Text);
-                Assert.True(AddIn.Find<RadioButton>(form, "dataFolder2RadioButton").Checked);
+                Assert.Equal("/archiv/fuenf", AddIn.Find<RadioButton>(form, "dataFolder5RadioButton").Text);
+                Assert.True(AddIn.Find<RadioButton>(form, "dataFolder5RadioButton").Checked);
                 Assert.Equal("Nicht konfiguriert", AddIn.Find<RadioButton>(form, "dataFolder3RadioButton").Text);
                 Assert.Equal(new[] { "buero@example.org" }, AddIn.Find<ListBox>(form, "ownAddressesListBox").Items.Cast<string>());
                 Assert.True(AddIn.Find<CheckBox>(form, "askWhenSavingCheckBox").Checked);
@@ -63,7 +65,7 @@ namespace ixvidor_CRM_Extension.Tests
                 AddIn.Find<RadioButton>(form, "dataFolder1RadioButton").Checked = true;
                 AddIn.Find<Button>(form, "cancelButton").PerformClick();
             }
-            Assert.Equal(2, Configuration.LoadConfig(Globals.ConfigFile).ActiveFolder);
+            Assert.Equal(5, Configuration.LoadConfig(Globals.ConfigFile).ActiveFolder);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace ixvidor_CRM_Extension.Dialogs
             InitializeComponent();
 
             // Folders without a path are not offered.
-            foreach (string sFolder in new[] { configuration.Folder1, configuration.Folder2, configuration.Folder3, configuration.Folder4 })
+            foreach (string sFolder in new[] { configuration.Folder1, configuration.Folder2, configuration.Folder3, configuration.Folder4, configuration.Folder5 })
             {
                 if (!string.IsNullOrEmpty(sFolder))
                 {
