@@ -17,8 +17,11 @@ namespace ixvidor_CRM_Extension.Tests
                 var list = AddIn.Find<ListBox>(form, "ownAddressesListBox");
                 var before = list.Items.Count;
 
-                AddIn.Find<TextBox>(form, "newAddressTextBox").Text = "kein Absender";
-                AddIn.Find<Button>(form, "addAddressButton").PerformClick();
+                foreach (var text in new[] { "kein Absender", "Max Muster <max@firma.de>" })
+                {
+                    AddIn.Find<TextBox>(form, "newAddressTextBox").Text = text;
+                    AddIn.Find<Button>(form, "addAddressButton").PerformClick();
+                }
                 Assert.Equal(before, list.Items.Count);
 
                 AddIn.Find<TextBox>(form, "newAddressTextBox").Text = "sekretariat@example.de";

@@ -299,9 +299,9 @@ namespace ixvidor_CRM_Extension.Dialogs
         {
             if (!string.IsNullOrEmpty(newAddressTextBox.Text))
             {
-                // The pattern is not anchored, so any text that merely contains an address-like
-                // part is accepted. Duplicates are not checked here.
-                if (Regex.IsMatch(newAddressTextBox.Text, @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*"))
+                // The pattern is anchored, so only a text that is an address as a whole is
+                // accepted. Duplicates are not checked here.
+                if (Regex.IsMatch(newAddressTextBox.Text, @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$"))
                 {
                     ownAddressesListBox.Items.Add(newAddressTextBox.Text);
                 }
