@@ -103,7 +103,9 @@ namespace ixvidor_CRM_Extension
                 {
                     Configuration c;
 
-                    Stream stream = File.Open(path, FileMode.Open);
+                    // Read at once, so a file that fails to load is not left open to block the next
+                    // save.
+                    Stream stream = new MemoryStream(File.ReadAllBytes(path));
                     BinaryFormatter bf = new BinaryFormatter();
                     // Set before Deserialize so that every type name in the file goes through
                     // ConfigurationBinder.

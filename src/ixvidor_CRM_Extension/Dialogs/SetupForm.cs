@@ -21,10 +21,11 @@ namespace ixvidor_CRM_Extension.Dialogs
         {
             InitializeComponent();
 
-            // With no config file yet, defaults are used so the dialog still opens on first run.
+            // With no config file yet, or one that cannot be read, defaults are used so the dialog
+            // still opens.
             if (File.Exists(Globals.ConfigFile))
             {
-                configuration = Configuration.LoadConfig(Globals.ConfigFile);
+                configuration = Configuration.LoadConfig(Globals.ConfigFile) ?? new Configuration();
             }
             else
             {
