@@ -21,16 +21,9 @@ namespace ixvidor_CRM_Extension.Dialogs
         {
             InitializeComponent();
 
-            // With no config file yet, or one that cannot be read, defaults are used so the dialog
-            // still opens.
-            if (File.Exists(Globals.ConfigFile))
-            {
-                configuration = Configuration.LoadConfig(Globals.ConfigFile) ?? new Configuration();
-            }
-            else
-            {
-                configuration = new Configuration();
-            }
+            // LoadConfig gives null with no config file yet, or one that cannot be read; defaults
+            // are used then, so the dialog still opens.
+            configuration = Configuration.LoadConfig(Globals.ConfigFile) ?? new Configuration();
 
             // The active folder is set before the labels, so the check state does not depend on
             // whether a folder path is configured.
