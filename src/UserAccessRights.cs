@@ -388,6 +388,8 @@ public class UserAccessRights
         {
             // Unlike the constructor, the new path is not checked for existence.
             pFileInfo = new FileInfo(value);
+            // The flags of the previous path must not mix with the new path's rules.
+            ResetRights();
             InitializeRights();
         }
     } // Path
@@ -400,15 +402,20 @@ public class UserAccessRights
     /// </summary>
     /// <param name="right">Permission name</param>
     /// <param name="rule">To check</param>
-    /// <returns>True if FileSystemAccessRule contains specfied right; otherwise false</returns>
+    /// <returns>True if an allow rule contains the whole right, or a deny rule any part of it; otherwise false</returns>
     private bool Contains(string right, FileSystemAccessRule rule)
     {
         // right always comes from Enum.GetNames, so Parse cannot fail here.
         FileSystemRights searchingFor =
             (FileSystemRights)Enum.Parse(typeof(FileSystemRights), right);
 
-        // Every bit of the right must be in this one rule. A rule granting Read matches ReadData
-        // and Read, but not ReadAndExecute, which also needs ExecuteFile.
+        // A deny rule that takes away any bit of the right denies it, so denying Delete denies
+        // Modify too.
+        if (AccessControlType.Deny == rule.AccessControlType)
+            return (searchingFor & rule.FileSystemRights) != 0;
+
+        // For an allow rule every bit of the right must be in this one rule. A rule granting Read
+        // matches ReadData and Read, but not ReadAndExecute, which also needs ExecuteFile.
         return (searchingFor & rule.FileSystemRights) == searchingFor;
     } // Contains
 
