@@ -129,7 +129,8 @@ namespace ixvidor_CRM_Extension
         /// <summary>
         /// Only these nine values are written, so the FolderNName properties come back null after a
         /// save and load. Keys must match the deserialization constructor, or files
-        /// written earlier fail to load.
+        /// written earlier fail to load; only Folder5 may be missing, as files saved before slot 5
+        /// was stored lack it.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
@@ -145,8 +146,8 @@ namespace ixvidor_CRM_Extension
         }
 
         /// <summary>
-        /// A key missing from the file throws SerializationException, which LoadConfig turns into
-        /// null.
+        /// A key other than Folder5 missing from the file throws SerializationException, which
+        /// LoadConfig turns into null.
         /// </summary>
         public Configuration(SerializationInfo info, StreamingContext context)
         {
@@ -154,7 +155,9 @@ namespace ixvidor_CRM_Extension
             Folder2 = info.GetString("Folder2");
             Folder3 = info.GetString("Folder3");
             Folder4 = info.GetString("Folder4");
-            Folder5 = info.GetString("Folder5");
+            // Files saved before slot 5 was stored have no Folder5 key; slot 5 stays empty then.
+            foreach (SerializationEntry entry in info)
+                if (entry.Name == "Folder5") Folder5 = (string)entry.Value;
             AskWhenSaving = info.GetBoolean("AskWhenSaving");
             OwnAddresses = (List<String>)info.GetValue("OwnAddresses", typeof(List<String>));
             ActiveFolder = info.GetInt32("ActiveFolder");

@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ixvidor_CRM_Extension.Dialogs;
 using Xunit;
@@ -69,6 +73,37 @@ namespace ixvidor_CRM_Extension.Tests
                 AddIn.Find<Button>(form, "cancelButton").PerformClick();
             }
             Assert.Equal(5, Configuration.LoadConfig(Globals.ConfigFile).ActiveFolder);
+        }
+
+        /// <summary>A configuration as files saved before slot 5 was stored hold it: without the Folder5 key.</summary>
+        [Serializable]
+        private class ConfigurationBeforeSlot5 : ISerializable
+        {
+            public void GetObjectData(SerializationInfo info, StreamingContext context)
+            {
+                info.SetType(typeof(Configuration));
+                foreach (var key in new[] { "Folder1", "Folder2", "Folder3", "Folder4" })
+                    info.AddValue(key, "/archiv/" + key);
+                info.AddValue("AskWhenSaving", true);
+                info.AddValue("OwnAddresses", new List<string> { "buero@example.org" });
+                info.AddValue("ActiveFolder", 2);
+                info.AddValue("LastChange", DateTime.MinValue);
+            }
+        }
+
+        [Fact]
+        public void Configuration_SavedBeforeSlot5WasStored_StillLoads()
+        {
+            using (var stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, new ConfigurationBeforeSlot5());
+                stream.Position = 0;
+
+                var loaded = (Configuration)new BinaryFormatter().Deserialize(stream);
+                Assert.Equal("/archiv/Folder2", loaded.GetCurrentFolder());
+                Assert.Null(loaded.Folder5);
+                Assert.Equal(new[] { "buero@example.org" }, loaded.OwnAddresses);
+            }
         }
 
         [Fact]
