@@ -95,10 +95,11 @@ namespace ixvidor_CRM_Extension
                 }
 
                 // A missing config file skips only this mail, so the message can appear once per
-                // selected mail.
+                // selected mail. The stripped copy is deleted, as it is not archived.
                 if (!File.Exists(Globals.ConfigFile))
                 {
                     MessageBox.Show("Das AddIn ist noch nicht komplett eingerichtet.", Properties.Resources.ErrorBoxError);
+                    if (!attachments) newMail.Delete();
                     continue;
                 }
 
@@ -198,10 +199,12 @@ namespace ixvidor_CRM_Extension
                 newMail = result;
             }
 
-            // Returns without writing a file, but SendMail still sends the mail afterwards.
+            // Returns without writing a file, but SendMail still sends the mail afterwards. The
+            // stripped copy is deleted, as it is not archived.
             if (!File.Exists(Globals.ConfigFile))
             {
                 MessageBox.Show("Das AddIn ist noch nicht komplett eingerichtet.", Properties.Resources.ErrorBoxError);
+                if (!attachments) newMail.Delete();
                 return;
             }
 
