@@ -42,8 +42,10 @@ namespace ixvidor_CRM_Extension
         /// </summary>
         private void galtafenSetupButton_Click(object sender, RibbonControlEventArgs e)
         {
-            var Form = new SetupForm();
-            Form.ShowDialog();
+            using (var Form = new SetupForm())
+            {
+                Form.ShowDialog();
+            }
         }
 
         /// <summary>
