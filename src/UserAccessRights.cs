@@ -23,7 +23,7 @@ public class UserAccessRights
     /// </summary>
     private Dictionary<String, AccessRight> pRights;
 
-    #region GranedAccesses private class
+    #region AccessRight private class
 
     /// <summary>
     /// Both flags can be set at once when one rule allows and another denies, and every Can
@@ -45,7 +45,7 @@ public class UserAccessRights
         public bool Allow { get { return this.pAllow; } set { this.pAllow = value; } }
 
         #endregion // Properties
-    } // class GranedAccesses
+    } // class AccessRight
 
     #endregion // AccessRight private class
 
@@ -193,7 +193,7 @@ public class UserAccessRights
             return !this.pRights[FileSystemRights.FullControl.ToString()].Deny &&
                 this.pRights[FileSystemRights.FullControl.ToString()].Allow;
         }
-    } // CanFullAccess
+    } // CanFullControl
 
     /// <summary>
     /// A user can list directory content (true) or not (false)
