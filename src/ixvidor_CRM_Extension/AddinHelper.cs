@@ -140,8 +140,8 @@ namespace ixvidor_CRM_Extension
         /// Interface Method of this AddIn - Handles archiving of exactly one single email
         /// </summary>
         /// <param name="attachments">Determines, if attachments are archived on the server or only the email</param>
-        /// <param name="selection">The currently displayed email</param>
-        public static void ArchiveSingleMail(bool attachments, MailItem selection)
+        /// <param name="mail">The currently displayed email</param>
+        public static void ArchiveSingleMail(bool attachments, MailItem mail)
         {
             // Load the Configuration
             var cfg = Configuration.LoadConfig(Globals.ConfigFile);
@@ -171,20 +171,18 @@ namespace ixvidor_CRM_Extension
                 }
             }
 
-            var result = selection;
-
             // Flag the Mail
-            result.FlagIcon = OlFlagIcon.olYellowFlagIcon;
+            mail.FlagIcon = OlFlagIcon.olYellowFlagIcon;
 
             // save it - needed to finish attachment transmission
-            result.Save();
+            mail.Save();
 
             // Create a copy of the Mail for Attachments-Delete operations and configure it
             MailItem newMail;
             if (!attachments)
             {
                 // create a copy to keep the original
-                newMail = result.Copy();
+                newMail = mail.Copy();
 
                 // Index 1 is the first element, because Outlook collections start at 1.
                 while (newMail.Attachments.Count > 0)
@@ -196,7 +194,7 @@ namespace ixvidor_CRM_Extension
             else
             {
                 // we´re archiving _with_ attachments - no copy needed
-                newMail = result;
+                newMail = mail;
             }
 
             // Returns without writing a file, but SendMail still sends the mail afterwards. The
