@@ -59,25 +59,24 @@ namespace ixvidor_CRM_Extension.Dialogs
             {
                 // The result is not used; a successful choice takes effect only through the radio
                 // button text that ShowFolderChooser sets.
-                ChoosenFolder folderChoosen;
                 string sTag = ButtonClicked.Tag as string;
 
                 switch (sTag)
                 {
                     case "1":
-                        folderChoosen = ShowFolderChooser(dataFolder1RadioButton);
+                        ShowFolderChooser(dataFolder1RadioButton);
                         break;
                     case "2":
-                        folderChoosen = ShowFolderChooser(dataFolder2RadioButton);
+                        ShowFolderChooser(dataFolder2RadioButton);
                         break;
                     case "3":
-                        folderChoosen = ShowFolderChooser(dataFolder3RadioButton);
+                        ShowFolderChooser(dataFolder3RadioButton);
                         break;
                     case "4":
-                        folderChoosen = ShowFolderChooser(dataFolder4RadioButton);
+                        ShowFolderChooser(dataFolder4RadioButton);
                         break;
                     case "5":
-                        folderChoosen = ShowFolderChooser(dataFolder5RadioButton);
+                        ShowFolderChooser(dataFolder5RadioButton);
                         break;
                 }
             }
